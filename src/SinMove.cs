@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class SinMove : MonoBehaviour {
+
+	public Vector3 Amplitude; // амплитуда
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
