@@ -11,6 +11,7 @@ public class SinMove : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	
+		// Adds the change in Amplitude * sin(time).
+		transform.Translate(Amplitude * (Mathf.Sin(Time.time) - Mathf.Sin(Time.time - Time.deltaTime)));
 	}
 }
