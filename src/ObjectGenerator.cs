@@ -18,8 +18,8 @@ public class ObjectGenerator : MonoBehaviour {
 			Instantiate(Obj, new Vector3(0, 0, 20), Quaternion.identity);
 			timer=Period;
 			// Each spawn shortens the gap by 5%, for example 3, then 2.85, then about 2.71
-			// seconds.
-			Period*=0.95f;
+			// seconds, down to about 0.5.
+			if(Period>0.5f) Period*=0.95f;
 		}	
 	}
 }

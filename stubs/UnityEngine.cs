@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine: what the scripts and the host call.
+// A plain stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -96,7 +96,6 @@ namespace UnityEngine {
 		public string name;
 		public Transform transform = new();
 		public List<Component> components = new();
-		// A prefab is left out of the frames.
 		public GameObject (string name, bool prefab = false) {
 			this.name = name;
 			if(!prefab) Application.objects.Add(this);

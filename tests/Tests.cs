@@ -81,6 +81,8 @@ public class Tests {
 		Run(4);
 		Equal(5, objects.Count);
 		Equal(3 * 0.95 * 0.95, Get<ObjectGenerator>().Period, 4);
+		Run(4000);
+		True(objects.Count < 99);
 	}
 
 	[Fact]
